@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Xml.Linq;
 using Updater;
 
@@ -18,6 +20,27 @@ internal sealed class UpdateManifest
     private static Func<XElement, UpdateInfo> _createProgramFromXElement;
 
     /// <summary>
+    /// Sets the delegate that reads one program element, each value from the child element of the
+    /// same name as the <see cref="UpdateInfo"/> property.
+    /// </summary>
+    static UpdateManifest()
+    {
+        _createProgramFromXElement = element => new UpdateInfo
+        {
+            ProgramName = (string)element.Element("ProgramName"),
+            CurrentVersion = new Version((string)element.Element("CurrentVersion")),
+            UpdatesFrom = new Version((string)element.Element("UpdatesFrom")),
+            UpdateUrl = new Uri((string)element.Element("UpdateUrl"), UriKind.RelativeOrAbsolute),
+            UpdateType = (UpdateTypes)Enum.Parse(typeof(UpdateTypes), (string)element.Element("UpdateType")),
+            UpdateImportance = (UpdateImportances)Enum.Parse(typeof(UpdateImportances), (string)element.Element("UpdateImportance")),
+            NotifyMajorVersion = (bool)element.Element("NotifyMajorVersion"),
+            CanAutoUpdate = (bool)element.Element("CanAutoUpdate"),
+            UseBrowser = (bool)element.Element("UseBrowser"),
+            Revision = (int)element.Element("Revision")
+        };
+    }
+
+    /// <summary>
     /// Initializes a new instance of the <see cref="UpdateManifest"/> class.
     /// </summary>
     /// <param name="applicationUpdateInfoFileLocation">The file being parsed</param>
@@ -31,5 +54,14 @@ internal sealed class UpdateManifest
 
         // Only stored here; the file is opened later, so it may change or vanish after this check.
         _fileLocation = applicationUpdateInfoFileLocation;
+    }
+
+    /// <summary>
+    /// Reads the file
+    /// </summary>
+    /// <returns>One entry per Program element under the root</returns>
+    public IEnumerable<UpdateInfo> Parse()
+    {
+        return XDocument.Load(_fileLocation).Root.Elements("Program").Select(_createProgramFromXElement).ToList();
     }
 }
