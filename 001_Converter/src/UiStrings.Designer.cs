@@ -16,5 +16,78 @@ internal sealed class UiStrings {
     
     internal UiStrings() {
     }
+    
+    /// <summary>
+    ///   Returns the cached ResourceManager instance used by this class.
+    /// </summary>
+    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+    internal static global::System.Resources.ResourceManager ResourceManager {
+        get {
+            if (object.ReferenceEquals(resourceMan, null)) {
+                global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("UiStrings", typeof(UiStrings).Assembly);
+                resourceMan = temp;
+            }
+            return resourceMan;
+        }
+    }
+    
+    /// <summary>
+    ///   Overrides the current thread's CurrentUICulture property for all
+    ///   resource lookups using this strongly typed resource class.
+    /// </summary>
+    [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+    internal static global::System.Globalization.CultureInfo Culture {
+        get {
+            return resourceCulture;
+        }
+        set {
+            resourceCulture = value;
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to Length.
+    /// </summary>
+    internal static string LengthCategory {
+        get {
+            return ResourceManager.GetString("LengthCategory", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to Mass.
+    /// </summary>
+    internal static string MassCategory {
+        get {
+            return ResourceManager.GetString("MassCategory", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to Temperature.
+    /// </summary>
+    internal static string TemperatureCategory {
+        get {
+            return ResourceManager.GetString("TemperatureCategory", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to category.
+    /// </summary>
+    internal static string ExceptionCurrentCategoryMissingMessage {
+        get {
+            return ResourceManager.GetString("ExceptionCurrentCategoryMissingMessage", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to The category '{0}' has no units..
+    /// </summary>
+    internal static string ExceptionCurrentCategoryMissingInformation {
+        get {
+            return ResourceManager.GetString("ExceptionCurrentCategoryMissingInformation", resourceCulture);
+        }
+    }
 }
 #pragma warning restore 1591
