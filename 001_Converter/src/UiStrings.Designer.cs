@@ -89,5 +89,158 @@ internal sealed class UiStrings {
             return ResourceManager.GetString("ExceptionCurrentCategoryMissingInformation", resourceCulture);
         }
     }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to .txt.
+    /// </summary>
+    internal static string ExporterTextDocExtension {
+        get {
+            return ResourceManager.GetString("ExporterTextDocExtension", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to Unit.
+    /// </summary>
+    internal static string ExporterTextColumnTitleLeft {
+        get {
+            return ResourceManager.GetString("ExporterTextColumnTitleLeft", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to Value.
+    /// </summary>
+    internal static string ExporterTextColumnTitleRight {
+        get {
+            return ResourceManager.GetString("ExporterTextColumnTitleRight", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to {0,-24}{1}{2}.
+    /// </summary>
+    internal static string ExporterTextEntry {
+        get {
+            return ResourceManager.GetString("ExporterTextEntry", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to {0} {1}....
+    /// </summary>
+    internal static string ExporterTextDocDefinition {
+        get {
+            return ResourceManager.GetString("ExporterTextDocDefinition", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to .html.
+    /// </summary>
+    internal static string ExporterHtmlDocExtension {
+        get {
+            return ResourceManager.GetString("ExporterHtmlDocExtension", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to &lt;tr&gt;&lt;td&gt;{0}&lt;/td&gt;&lt;td&gt;{1}&lt;/td&gt;&lt;/tr&gt;....
+    /// </summary>
+    internal static string ExporterHtmlEntry {
+        get {
+            return ResourceManager.GetString("ExporterHtmlEntry", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to &lt;!DOCTYPE html&gt;....
+    /// </summary>
+    internal static string ExporterHtmlDocDefinition {
+        get {
+            return ResourceManager.GetString("ExporterHtmlDocDefinition", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to .xml.
+    /// </summary>
+    internal static string ExporterXmlDocExtension {
+        get {
+            return ResourceManager.GetString("ExporterXmlDocExtension", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to .rtf.
+    /// </summary>
+    internal static string ExporterRtfDocExtension {
+        get {
+            return ResourceManager.GetString("ExporterRtfDocExtension", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to {0}.
+    /// </summary>
+    internal static string ExporterRtfDocTitle {
+        get {
+            return ResourceManager.GetString("ExporterRtfDocTitle", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to {0} {1}: conversion results.
+    /// </summary>
+    internal static string ExporterRtfDocSubtitle {
+        get {
+            return ResourceManager.GetString("ExporterRtfDocSubtitle", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to Every unit of the category, converted from one start value..
+    /// </summary>
+    internal static string ExporterRtfDocQuote {
+        get {
+            return ResourceManager.GetString("ExporterRtfDocQuote", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to Category: {0}.
+    /// </summary>
+    internal static string ExporterRtfDocTableKind {
+        get {
+            return ResourceManager.GetString("ExporterRtfDocTableKind", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to Units: {0}.
+    /// </summary>
+    internal static string ExporterRtfDocTableUnitsCount {
+        get {
+            return ResourceManager.GetString("ExporterRtfDocTableUnitsCount", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to Start value: {1} {0}.
+    /// </summary>
+    internal static string ExporterRtfDocTableStart {
+        get {
+            return ResourceManager.GetString("ExporterRtfDocTableStart", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to Results.
+    /// </summary>
+    internal static string ExporterRtfDocTableHeader {
+        get {
+            return ResourceManager.GetString("ExporterRtfDocTableHeader", resourceCulture);
+        }
+    }
 }
 #pragma warning restore 1591

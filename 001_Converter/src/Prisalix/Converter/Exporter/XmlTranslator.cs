@@ -11,9 +11,8 @@ namespace Prisalix.Converter.Exporter
         public XmlTranslator(ExportInfo exportInfo) : base(exportInfo)
         {
             _xmlResults = new XElement("Converter");
-            // This sets the literal string "1.0" as the default namespace attribute on the root
-            // element.
-            _xmlResults.Add(new XAttribute("xmlns", "1.0"));
+            // The root element carries the format version "1.0" as an attribute.
+            _xmlResults.Add(new XAttribute("version", "1.0"));
             var xmlOperation = new XElement(
                 "Operation",
                 new XElement("StartUnit", exportInfo.StartUnit),
