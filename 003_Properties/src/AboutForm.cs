@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using System.Windows.Forms;
 
@@ -80,5 +81,65 @@ public sealed partial class AboutForm : Form {
       e.Graphics.DrawString(ResourceStrings.GetText40() + Application.ProductVersion, Font, b, 12, Height - 42);
       e.Graphics.DrawString("http://www.flashunits.example", Font, b, 12, Height - 24);
     }
+  }
+  /// <summary>Turns the blur behind the window on or off; it shows only with desktop composition.</summary>
+  /// <param name="enable"><see langword="true"/> to blur, otherwise, <see langword="false"/>.</param>
+  private void EnableBlur(bool enable) {
+    blurEnabled = enable;
+    if (IsDwmEnabled()) {
+      DwmBlurBehind blurBehind = new DwmBlurBehind();
+      blurBehind.Flags = DWM_BB_ENABLE;
+      blurBehind.Enable = enable;
+      DwmEnableBlurBehindWindow(Handle, ref blurBehind);
+    }
+  }
+  /// <summary>Gets a value indicating whether desktop composition is on.</summary>
+  /// <returns>
+  ///   <see langword="true"/> if it is on, otherwise, <see langword="false"/>, as everywhere off
+  ///   Windows Vista and later, where the desktop window manager does not exist.
+  /// </returns>
+  private static bool IsDwmEnabled() {
+    bool enabled = false;
+    if (Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version.Major >= 6) {
+      DwmIsCompositionEnabled(out enabled);
+    }
+    return enabled;
+  }
+  private const int DWM_BB_ENABLE = 1;
+  [StructLayout(LayoutKind.Sequential)]
+  private struct DwmBlurBehind {
+    public int Flags;
+    public bool Enable;
+    public IntPtr RegionBlur;
+    public bool TransitionOnMaximized;
+  }
+  [DllImport("dwmapi.dll")]
+  private static extern int DwmEnableBlurBehindWindow(IntPtr hWnd, ref DwmBlurBehind blurBehind);
+  [DllImport("dwmapi.dll")]
+  private static extern int DwmIsCompositionEnabled(out bool enabled);
+  private void AboutForm_Click(object sender, EventArgs e) {
+    Close();
+  }
+  private void AboutForm_KeyDown(object sender, KeyEventArgs e) {
+    if (e.KeyCode == Keys.Escape || e.KeyCode == Keys.Enter) {
+      Close();
+    }
+  }
+  /// <summary>Required method for designer support.</summary>
+  private void InitializeComponent() {
+    components = new System.ComponentModel.Container();
+    SuspendLayout();
+    // AboutForm
+    BackColor = SystemColors.Window;
+    ClientSize = new Size(420, 200);
+    FormBorderStyle = FormBorderStyle.None;
+    KeyPreview = true;
+    Name = "AboutForm";
+    ShowInTaskbar = false;
+    StartPosition = FormStartPosition.CenterParent;
+    Text = "About";
+    Click += new EventHandler(AboutForm_Click);
+    KeyDown += new KeyEventHandler(AboutForm_KeyDown);
+    ResumeLayout(false);
   }
 }

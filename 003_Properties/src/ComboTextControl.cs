@@ -17,6 +17,25 @@ public sealed partial class ComboTextControl : Control {
     // Lets the control itself take focus, and it then hands focus to the text box.
     SetStyle(ControlStyles.Selectable, true);
   }
+  /// <summary>Occurs when the selected unit or the text changes.</summary>
+  public event EventHandler Changed {
+    add { changedHandler += value; }
+    remove { changedHandler -= value; }
+  }
+  /// <summary>Replaces the units of the combo box and selects the first.</summary>
+  /// <param name="units">The names of the units.</param>
+  public void SetUnits(string[] units) {
+    comboBox.Items.Clear();
+    comboBox.Items.AddRange(units);
+    if (units.Length > 0) {
+      comboBox.SelectedIndex = 0;
+    }
+  }
+  /// <summary>Gets the selected unit.</summary>
+  /// <returns>The name of the unit, or <see langword="null"/> when none is selected.</returns>
+  public string GetUnit() {
+    return (string)comboBox.SelectedItem;
+  }
   /// <summary>Gets or sets the text of the text box.</summary>
   /// <value>The text.</value>
   public override string Text {
@@ -51,5 +70,42 @@ public sealed partial class ComboTextControl : Control {
       components.Dispose();
     }
     base.Dispose(disposing);
+  }
+  /// <summary>Raises the Changed event.</summary>
+  private void OnChanged(object sender, EventArgs e) {
+    EventHandler handler = changedHandler;
+    if (handler != null) {
+      handler(this, e);
+    }
+  }
+  /// <summary>Required method for designer support.</summary>
+  private void InitializeComponent() {
+    comboBox = new ComboBox();
+    panel = new Panel();
+    textBox = new TextBox();
+    panel.SuspendLayout();
+    SuspendLayout();
+    // comboBox
+    comboBox.Dock = DockStyle.Left;
+    comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+    comboBox.Name = "comboBox";
+    comboBox.SelectedIndexChanged += new EventHandler(OnChanged);
+    // panel
+    panel.Controls.Add(textBox);
+    panel.Dock = DockStyle.Fill;
+    panel.Name = "panel";
+    panel.Padding = new Padding(6, 0, 0, 0);
+    // textBox
+    textBox.Dock = DockStyle.Fill;
+    textBox.Name = "textBox";
+    textBox.TextChanged += new EventHandler(OnChanged);
+    // ComboTextControl
+    Controls.Add(panel);
+    Controls.Add(comboBox);
+    Name = "ComboTextControl";
+    Size = new System.Drawing.Size(400, 24);
+    panel.ResumeLayout(false);
+    panel.PerformLayout();
+    ResumeLayout(false);
   }
 }

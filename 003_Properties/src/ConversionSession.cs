@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using System;
+using System.Linq;
 using Prisalix.Converter;
 
 internal sealed partial class ConversionSession
@@ -33,5 +34,62 @@ internal sealed partial class ConversionSession
 	{
 		GetFullPath(unit);
 		GetFullPath(colorscheme);
+	}
+	/// <summary>
+	/// Keeps the rows of a results list as text, a line per unit with its name and its value
+	/// separated by a tab, in the order the list shows them.
+	/// </summary>
+	public void GetFullPath(ListView lstView)
+	{
+		var rows = new System.Text.StringBuilder();
+		foreach (ListViewItem item in lstView.Items)
+		{
+			rows.Append(item.Text).Append('\t').Append(item.SubItems[1].Text).Append('\n');
+		}
+		currentItem = rows.ToString();
+	}
+
+	/// <summary>
+	/// Keeps the unit the conversion started from, with the value typed for it.
+	/// </summary>
+	public void GetFullPath(UnitData unit)
+	{
+		currentUnit = unit;
+	}
+
+	/// <summary>
+	/// Keeps the name of the category.
+	/// </summary>
+	public void GetFullPath(string colorscheme)
+	{
+		this.colorscheme = colorscheme;
+	}
+
+	public string GetVersion()
+	{
+		return fullPath;
+	}
+
+	public string GetCategory()
+	{
+		return colorscheme;
+	}
+
+	public UnitData GetStartUnit()
+	{
+		return currentUnit;
+	}
+
+	public int GetUnitsCount()
+	{
+		return items;
+	}
+
+	/// <summary>
+	/// Gets the rows kept from the list, each as the unit's name and its value.
+	/// </summary>
+	public string[][] GetRows()
+	{
+		return (currentItem ?? string.Empty).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(row => row.Split('\t')).ToArray();
 	}
 }

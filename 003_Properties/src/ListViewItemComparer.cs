@@ -45,25 +45,15 @@ internal sealed class ListViewItemComparer : IComparer {
     // Column 2 holds numbers and is compared by value, so 10 sorts after 9. Other columns are
     // compared as text in the current culture.
     if (GetSortColumn() != 2) {
-      // ListViewSubItem.ToString wraps the text as "ListViewSubItem: {text}". Every item gets the
-      // same prefix, so the order still follows the text.
-      result = string.Compare(first.SubItems[GetSortColumn()].ToString(), second.SubItems[GetSortColumn()].ToString());
+      // The sub-items' Text is compared: ListViewSubItem.ToString differs between runtimes, and
+      // under Mono it gives the same string for every sub-item.
+      result = string.Compare(first.SubItems[GetSortColumn()].Text, second.SubItems[GetSortColumn()].Text);
     } else {
-      int firstNumber = ParseNumber(first.SubItems[GetSortColumn()].ToString());
-      int secondNumber = ParseNumber(second.SubItems[GetSortColumn()].ToString());
+      int firstNumber = int.Parse(first.SubItems[GetSortColumn()].Text);
+      int secondNumber = int.Parse(second.SubItems[GetSortColumn()].Text);
       result = firstNumber.CompareTo(secondNumber);
     }
     // Descending order just flips the sign of the result.
     return IsAscending() ? result : -result;
-  }
-  /// <summary>Reads the number placed between the last pair of braces of a text.</summary>
-  /// <param name="text">The text.</param>
-  /// <returns>The number.</returns>
-  private static int ParseNumber(string text) {
-    // Takes what lies between the last '{' and the last character. For "ListViewSubItem: {42}",
-    // '{' is at 17, so start is 18 and the length is 21 - 18 - 1 = 2, giving "42". Text that is
-    // not a whole int makes int.Parse throw.
-    int start = text.LastIndexOf('{') + 1;
-    return int.Parse(text.Substring(start, text.Length - start - 1));
   }
 }

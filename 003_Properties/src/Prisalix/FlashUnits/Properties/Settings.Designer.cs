@@ -277,5 +277,17 @@ namespace Prisalix.FlashUnits.Properties {
                 this["PrintFormVisiblePages"] = value;
             }
         }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8000/versions.xml")]
+        public string UpdateAddress {
+            get {
+                return ((string)(this["UpdateAddress"]));
+            }
+            set {
+                this["UpdateAddress"] = value;
+            }
+        }
     }
 }
