@@ -80,6 +80,7 @@ public sealed partial class ComboTextControl : Control {
   }
   /// <summary>Required method for designer support.</summary>
   private void InitializeComponent() {
+    components = new System.ComponentModel.Container();
     comboBox = new ComboBox();
     panel = new Panel();
     textBox = new TextBox();

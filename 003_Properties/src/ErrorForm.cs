@@ -89,6 +89,7 @@ public sealed partial class ErrorForm : Form {
   }
   /// <summary>Required method for designer support.</summary>
   private void InitializeComponent() {
+    components = new System.ComponentModel.Container();
     messageLabel = new Label();
     label1 = new Label();
     textBox1 = new TextBox();

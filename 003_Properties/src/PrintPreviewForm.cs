@@ -108,6 +108,7 @@ public sealed partial class PrintPreviewForm : Form {
     printDocument.DefaultPageSettings.Margins = new Margins(Settings.Default.PrintMarginLeft, Settings.Default.PrintMarginRight, Settings.Default.PrintMarginTop, Settings.Default.PrintMarginBottom);
     printDocument.BeginPrint += new PrintEventHandler(printDocument_BeginPrint);
     printDocument.PrintPage += new PrintPageEventHandler(printDocument_PrintPage);
+    printDocument.QueryPageSettings += new QueryPageSettingsEventHandler(printDocument_QueryPageSettings);
     pageSetupDialog.Document = printDocument;
     printPreviewControl.Document = printDocument;
     initialized = true;
@@ -142,26 +143,44 @@ public sealed partial class PrintPreviewForm : Form {
     currentIndex = 0;
     currentPage = 1;
   }
+  private void printDocument_QueryPageSettings(object sender, QueryPageSettingsEventArgs e) {
+    // The preview draws each page on an image of the paper's size, which Mono does not turn for
+    // landscape; the preview gets the turned paper instead, and shows the page as it prints.
+    if (printDocument.PrintController.IsPreview && e.PageSettings.Landscape) {
+      PaperSize paper = e.PageSettings.PaperSize;
+      e.PageSettings.PaperSize = new PaperSize(paper.PaperName, paper.Height, paper.Width);
+      e.PageSettings.Landscape = false;
+    }
+  }
   private void printDocument_PrintPage(object sender, PrintPageEventArgs e) {
-    Rectangle bounds = e.MarginBounds;
-    float lineHeight = printFont.GetHeight(e.Graphics);
+    // The preview draws in hundredths of an inch, the unit of the bounds; the printer in points,
+    // since Mono's printer puts text given in hundredths of an inch 100/72 too far out.
+    float scale = 1;
+    if (!printDocument.PrintController.IsPreview) {
+      e.Graphics.PageUnit = GraphicsUnit.Point;
+      scale = 0.72f;
+    }
+    RectangleF bounds = new RectangleF(e.MarginBounds.X * scale, e.MarginBounds.Y * scale, e.MarginBounds.Width * scale, e.MarginBounds.Height * scale);
+    float lineHeight = printFont.GetHeight(100) * scale;
     float y = bounds.Top;
-    using (Font headingFont = new Font(printFont, printFont.Style | FontStyle.Bold)) {
+    // The fonts are sized in the unit drawn in, since Mono's preview draws points too small.
+    using (Font font = new Font(printFont.FontFamily, printFont.SizeInPoints * scale / 0.72f, printFont.Style, GraphicsUnit.World))
+    using (Font headingFont = new Font(font, font.Style | FontStyle.Bold)) {
       // A page breaks before the first line that would cross the bottom margin.
       while (currentIndex < lines.Count && y + lineHeight <= bounds.Bottom) {
         string[] line = lines[currentIndex];
         if (line.Length == 1) {
           e.Graphics.DrawString(line[0], headingFont, Brushes.Black, bounds.Left, y);
         } else if (line.Length == 2) {
-          e.Graphics.DrawString(line[0], printFont, Brushes.Black, bounds.Left, y);
-          e.Graphics.DrawString(line[1], printFont, Brushes.Black, bounds.Left + bounds.Width / 2, y);
+          e.Graphics.DrawString(line[0], font, Brushes.Black, bounds.Left, y);
+          e.Graphics.DrawString(line[1], font, Brushes.Black, bounds.Left + bounds.Width / 2, y);
         }
         y += lineHeight;
         currentIndex++;
       }
+      // The page number stands in the bottom margin.
+      e.Graphics.DrawString(currentPage.ToString(CultureInfo.CurrentCulture), font, Brushes.Black, bounds.Left, bounds.Bottom + lineHeight / 2);
     }
-    // The page number stands in the bottom margin.
-    e.Graphics.DrawString(currentPage.ToString(CultureInfo.CurrentCulture), printFont, Brushes.Black, bounds.Left, bounds.Bottom + lineHeight / 2);
     e.HasMorePages = currentIndex < lines.Count;
     if (e.HasMorePages) {
       currentPage++;
@@ -209,6 +228,8 @@ public sealed partial class PrintPreviewForm : Form {
     ((ToolStripSplitButton)sender).ShowDropDown();
   }
   private void toolStripButton1_Click(object sender, EventArgs e) {
+    // The preview leaves its own controller on the document under Mono.
+    printDocument.PrintController = new StandardPrintController();
     printDocument.Print();
   }
   private void toolStripButton2_Click(object sender, EventArgs e) {

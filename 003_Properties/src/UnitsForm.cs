@@ -67,6 +67,7 @@ public sealed partial class UnitsForm : Form {
   }
   /// <summary>Required method for designer support.</summary>
   private void InitializeComponent() {
+    components = new System.ComponentModel.Container();
     panel1 = new Panel();
     label = new Label();
     textBox = new TextBox();
