@@ -4,6 +4,13 @@ namespace Prisalix.FlashUnits.Properties {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0")]
     internal sealed class Settings : global::System.Configuration.ApplicationSettingsBase {
         public Settings() {
+            // Mono saves a setting that was never assigned as an empty value, which reads back as
+            // an empty string instead of its default, so each value is assigned before a save.
+            this.SettingsSaving += (sender, e) => {
+                foreach (global::System.Configuration.SettingsPropertyValue value in this.PropertyValues) {
+                    value.PropertyValue = value.PropertyValue;
+                }
+            };
         }
 
         private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
