@@ -72,9 +72,15 @@ internal sealed class MainForm : Form {
     listView.EndUpdate();
   }
   private void categoryListBox_SelectedIndexChanged(object sender, EventArgs e) {
-    converter = CreateConverter((string)categoryListBox.SelectedItem);
-    // Selecting the first unit raises Changed, which converts.
-    comboTextControl.SetUnits(converter.GetUnitNames());
+    // An error is reported here: one that left this event would keep Mono's list box holding the
+    // mouse, and each later click would raise the event, and the error, again.
+    try {
+      converter = CreateConverter((string)categoryListBox.SelectedItem);
+      // Selecting the first unit raises Changed, which converts.
+      comboTextControl.SetUnits(converter.GetUnitNames());
+    } catch (Exception exception) {
+      ErrorReporter.ReportError(exception, "It happened while the units of a category were read.");
+    }
   }
   private void comboTextControl_Changed(object sender, EventArgs e) {
     ConvertValue();
