@@ -357,7 +357,7 @@ public sealed partial class PrintPreviewForm : Form {
     MinimizeBox = false;
     Name = "PrintPreviewForm";
     ShowInTaskbar = false;
-    StartPosition = FormStartPosition.CenterParent;
+    StartPosition = FormStartPosition.CenterScreen;
     Text = "Print preview";
     FormClosed += new FormClosedEventHandler(PrintPreviewForm_FormClosed);
     toolStrip.ResumeLayout(false);
