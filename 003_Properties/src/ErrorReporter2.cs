@@ -27,9 +27,8 @@ internal sealed class ErrorReporter2
             using (StreamReader streamReader = new StreamReader(fileStream))
                 text = streamReader.ReadToEnd();
             // The log left by an earlier failed send is mailed on the next construction. The file
-            // is deleted right after the asynchronous send starts, not when it completes.
+            // is deleted when that send completes without an error (OnSendCompleted).
             this.SendMail(StringLookup.LookupString(-939107108), text, string.Empty, string.Empty);
-            File.Delete(filePath);
         }
     }
 
@@ -62,13 +61,15 @@ internal sealed class ErrorReporter2
         try
         {
             // Only a synchronous SmtpException counts as a failure here. A send that fails later
-            // is reported through SendCompleted, which still deletes the log file.
+            // is reported through SendCompleted, which keeps the log file and writes the report.
             client.SendAsync(mailMessage, userState);
         }
         catch (System.Net.Mail.SmtpException)
         {
             if (this.MailSendFail != null)
                 this.MailSendFail(this, new EventArgs());
+            client.Dispose();
+            mailMessage.Dispose();
             // WriteFile writes only the last report built by BuildReport; after a startup resend
             // the field is still empty, so nothing is written.
             ErrorReporter2.WriteFile(this.reportText);
@@ -149,9 +150,21 @@ internal sealed class ErrorReporter2
 
     private void OnSendCompleted(object sender, AsyncCompletedEventArgs e)
     {
-        // The saved log is deleted on every completion, whether or not e reports an error.
+        MailMessage mailMessage = (MailMessage)e.UserState;
+        ((System.Net.Mail.SmtpClient)sender).Dispose();
+        mailMessage.Dispose();
+        // The saved log is deleted only when the send went through; a failed send keeps it and
+        // adds the report to it, as a failure at the start of the send does. A resent log is
+        // still in the file, so only a new report is added.
         string filePath = ErrorReporter2.GetFilePath();
-        if (File.Exists(filePath))
+        if (e.Error != null)
+        {
+            if (this.MailSendFail != null)
+                this.MailSendFail(this, new EventArgs());
+            if (mailMessage.Body == this.reportText)
+                ErrorReporter2.WriteFile(this.reportText);
+        }
+        else if (File.Exists(filePath))
             File.Delete(filePath);
         if (this.MailSent != null)
             this.MailSent(this, e);

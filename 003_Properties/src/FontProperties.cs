@@ -76,6 +76,15 @@ public sealed class OptionsForm : Form {
     if (disposing && components != null) {
       components.Dispose();
     }
+    // The fonts of the font list and the item brush are the form's own.
+    if (disposing) {
+      foreach (FontItem item in fontNameComboBox.Items) {
+        item.GetFont().Dispose();
+      }
+      if (itemBrush != null) {
+        itemBrush.Dispose();
+      }
+    }
     base.Dispose(disposing);
   }
   /// <summary>Required method for designer support.</summary>
@@ -348,12 +357,16 @@ public sealed class OptionsForm : Form {
     sendErrorLogCheckBox.Checked = Settings.Default.SendErrorLog;
     checkForUpdatesCheckBox.Checked = Settings.Default.CheckForUpdates;
     // Every installed family is listed at 12 points in bold. The named families are also italic.
+    // A family that lacks that face is listed in its regular face.
     foreach (FontFamily family in FontFamily.Families) {
       FontStyle itemStyle = FontStyle.Bold;
       if (family.Name == StringLookup.LookupString(-939111062) || family.Name == StringLookup.LookupString(-939111165) ||
           family.Name == StringLookup.LookupString(-939111115) || family.Name == StringLookup.LookupString(-939110957) ||
           family.Name == StringLookup.LookupString(-939110972)) {
         itemStyle |= FontStyle.Italic;
+      }
+      if (!family.IsStyleAvailable(itemStyle)) {
+        itemStyle = FontStyle.Regular;
       }
       fontNameComboBox.Items.Add(new FontItem(new Font(family.Name, 12f, itemStyle, GraphicsUnit.Point)));
     }
@@ -398,7 +411,7 @@ public sealed class OptionsForm : Form {
     Settings.Default.ShowGroups = showGroupsCheckBox.Checked;
     Settings.Default.CheckForUpdates = checkForUpdatesCheckBox.Checked;
     Settings.Default.PrintFontName = fontNameComboBox.Text;
-    Settings.Default.PrintFontSize = float.Parse(fontSizeComboBox.Text);
+    Settings.Default.PrintFontSize = float.Parse(fontSizeComboBox.Text, CultureInfo.InvariantCulture);
     FontStyle style = FontStyle.Regular;
     if (boldCheckBox.Checked) {
       style |= FontStyle.Bold;

@@ -74,7 +74,7 @@ public class UnitsConverterTests {
     Assert.Throws<ArgumentNullException>(() => new UnitsConverter("Speed", "en", true));
     var lengths = new UnitsConverter("Length", "en", true);
     Assert.Throws<ArgumentNullException>(() => lengths.Convert("", 1));
-    Assert.Empty(lengths.Convert("Metre", 0));
+    Assert.Empty(lengths.Convert("Second", 1));
     Assert.Throws<ArgumentException>(() => new UnitsConverter("Temperature", "en", true).Convert("Celsius degree", 1));
   }
 }

@@ -38,17 +38,17 @@ namespace Updater
             if (string.IsNullOrEmpty(location))
                 throw new ArgumentNullException("location", LocationIsNullOrEmpty);
 
-            // Any download failure, including network errors and an unwritable path, is turned
-            // into an empty string instead of an exception.
+            // Any download failure, including network errors and an unwritable path, ends in an
+            // ArgumentException that carries the real error as its inner exception.
             try
             {
                 _webClient.DownloadFile(_fileAddress, location);
-                // Empty string also when the call returns but no file appears at the target path.
+                // Empty string when the call returns but no file appears at the target path.
                 return File.Exists(location) ? location : string.Empty;
             }
-            catch (Exception)
+            catch (Exception exception)
             {
-                return string.Empty;
+                throw new ArgumentException("The file could not be downloaded: " + exception.Message, "location", exception);
             }
         }
     }

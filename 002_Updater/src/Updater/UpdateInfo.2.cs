@@ -116,13 +116,8 @@ namespace Updater
             {
                 throw new ArgumentNullException("other");
             }
-            // Ordering compares the decimal text of the hash codes as strings, not CurrentVersion,
-            // so sorting can disagree with the < and > operators. For example, hashes 9 and 10
-            // give "9" and "10", and "9" sorts after "10". Equal objects return 0. Unequal objects
-            // whose hashes collide also return 0.
-            var currentHash = (this.GetHashCode()).ToString("D");
-            var otherHash = (other.GetHashCode()).ToString("D");
-            return currentHash.CompareTo(otherHash);
+            // Ordering compares CurrentVersion, as the < and > operators do.
+            return this.CurrentVersion.CompareTo(other.CurrentVersion);
         }
 
         public override string ToString()
@@ -195,11 +190,11 @@ namespace Updater
 
         public static bool operator >(UpdateInfo left, UpdateInfo right)
         {
-            // Two nulls count as true for all four ordering operators, including > and <. Exactly
+            // Two nulls count as true for >= and <=, and false for the strict > and <. Exactly
             // one null is always false.
             if (ReferenceEquals(null, left) && ReferenceEquals(null, right))
             {
-                return true;
+                return false;
             }
             if (ReferenceEquals(null, left) || ReferenceEquals(null, right))
             {
@@ -214,7 +209,7 @@ namespace Updater
         {
             if (ReferenceEquals(null, left) && ReferenceEquals(null, right))
             {
-                return true;
+                return false;
             }
             if (ReferenceEquals(null, left) || ReferenceEquals(null, right))
             {

@@ -107,9 +107,9 @@ namespace Prisalix.Converter
         {
             var converter = new UnitConversion(name, value);
 
-            // When the converter yields zero dikametres, for example for input 0, the method
-            // returns early and the result dictionary stays empty.
-            if (converter.Dikametres == 0) return;
+            // A name of no length unit leaves every length zero, so the method returns early and
+            // the result dictionary stays empty; an input of 0 lists zero for every unit.
+            if (converter.Dikametres == 0 && value != 0) return;
 
             // Each lookup throws KeyNotFoundException if the category's units lack that resource
             // name.

@@ -23,9 +23,6 @@ namespace Prisalix.Converter.Exporter
         public FileExporter(string destination, ExportFormat format)
         {
             if (string.IsNullOrEmpty(destination)) throw new ArgumentNullException("destination");
-            // Any existing file at the path is deleted as soon as the exporter is constructed,
-            // even if Export is never called or later fails.
-            if (File.Exists(destination)) File.Delete(destination);
 
             _destination = destination;
             _format = format;
@@ -73,6 +70,9 @@ namespace Prisalix.Converter.Exporter
                 {
                   _destination = Path.ChangeExtension(_destination, translator.FileExtension);
                 }
+                // An existing file is replaced only once the data is translated, and only the
+                // file that is written.
+                if (File.Exists(_destination)) File.Delete(_destination);
 
                 using (FileStream stream =
                     new FileStream(this._destination, FileMode.Create, FileAccess.ReadWrite, FileShare.None))
