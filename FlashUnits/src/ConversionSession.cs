@@ -5,84 +5,84 @@ using Prisalix.Converter;
 
 internal sealed partial class ConversionSession
 {
-	string currentItem;
-	readonly int items;
-	string colorscheme;
-	UnitData currentUnit;
-	string fullPath;
+	string rows;
+	readonly int unitsCount;
+	string category;
+	UnitData startUnit;
+	string version;
 
 	/// <summary>
-	/// All constructors chain here, so fullPath always holds the product version.
+	/// All constructors chain here, so version always holds the product version.
 	/// </summary>
 	public ConversionSession() : base()
 	{
-		fullPath = Application.ProductVersion;
+		version = Application.ProductVersion;
 	}
 
 	public ConversionSession(ListView lstView) : this()
 	{
-		GetFullPath(lstView);
-		// Readonly, so sessions built from a unit keep items at zero.
-		items = lstView.Items.Count;
+		SetRows(lstView);
+		// Readonly, so sessions built from a unit keep unitsCount at zero.
+		unitsCount = lstView.Items.Count;
 	}
 
 	public ConversionSession(UnitData unit) : this(unit, String.Empty)
 	{
 	}
 
-	public ConversionSession(UnitData unit, string colorscheme) : this()
+	public ConversionSession(UnitData unit, string category) : this()
 	{
-		GetFullPath(unit);
-		GetFullPath(colorscheme);
+		SetStartUnit(unit);
+		SetCategory(category);
 	}
 	/// <summary>
 	/// Keeps the rows of a results list as text, a line per unit with its name and its value
 	/// separated by a tab, in the order the list shows them.
 	/// </summary>
-	public void GetFullPath(ListView lstView)
+	public void SetRows(ListView lstView)
 	{
-		var rows = new System.Text.StringBuilder();
+		var text = new System.Text.StringBuilder();
 		foreach (ListViewItem item in lstView.Items)
 		{
-			rows.Append(item.Text).Append('\t').Append(item.SubItems[1].Text).Append('\n');
+			text.Append(item.Text).Append('\t').Append(item.SubItems[1].Text).Append('\n');
 		}
-		currentItem = rows.ToString();
+		rows = text.ToString();
 	}
 
 	/// <summary>
 	/// Keeps the unit the conversion started from, with the value typed for it.
 	/// </summary>
-	public void GetFullPath(UnitData unit)
+	public void SetStartUnit(UnitData unit)
 	{
-		currentUnit = unit;
+		startUnit = unit;
 	}
 
 	/// <summary>
 	/// Keeps the name of the category.
 	/// </summary>
-	public void GetFullPath(string colorscheme)
+	public void SetCategory(string category)
 	{
-		this.colorscheme = colorscheme;
+		this.category = category;
 	}
 
 	public string GetVersion()
 	{
-		return fullPath;
+		return version;
 	}
 
 	public string GetCategory()
 	{
-		return colorscheme;
+		return category;
 	}
 
 	public UnitData GetStartUnit()
 	{
-		return currentUnit;
+		return startUnit;
 	}
 
 	public int GetUnitsCount()
 	{
-		return items;
+		return unitsCount;
 	}
 
 	/// <summary>
@@ -90,6 +90,6 @@ internal sealed partial class ConversionSession
 	/// </summary>
 	public string[][] GetRows()
 	{
-		return (currentItem ?? string.Empty).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(row => row.Split('\t')).ToArray();
+		return (rows ?? string.Empty).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(row => row.Split('\t')).ToArray();
 	}
 }

@@ -130,8 +130,8 @@ internal sealed class MainForm : Form {
   }
   private void printPreviewMenuItem_Click(object sender, EventArgs e) {
     ConversionSession session = new ConversionSession(listView);
-    session.GetFullPath(new UnitData { Name = comboTextControl.GetUnit(), Value = startValue });
-    session.GetFullPath((string)categoryListBox.SelectedItem);
+    session.SetStartUnit(new UnitData { Name = comboTextControl.GetUnit(), Value = startValue });
+    session.SetCategory((string)categoryListBox.SelectedItem);
     using (PrintPreviewForm form = new PrintPreviewForm(session)) {
       form.ShowDialog(this);
     }

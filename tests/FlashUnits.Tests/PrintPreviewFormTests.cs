@@ -15,8 +15,8 @@ public class PrintPreviewFormTests {
       list.Items.Add(new ListViewItem(new[] { unit.Name, unit.Value.ToString(), "0" }));
     }
     var session = new ConversionSession(list);
-    session.GetFullPath(new UnitData { Name = "Mile", Value = 1 });
-    session.GetFullPath("Length");
+    session.SetStartUnit(new UnitData { Name = "Mile", Value = 1 });
+    session.SetCategory("Length");
     var form = new PrintPreviewForm(session);
     var document = Private.Get<PrintDocument>(form, "printDocument");
     var controller = new PreviewPrintController();
