@@ -57,12 +57,11 @@ internal sealed class ErrorReporter2
         client.EnableSsl = true;
 
         client.SendCompleted += new SendCompletedEventHandler(this.OnSendCompleted);
-        object userState = mailMessage;
         try
         {
             // Only a synchronous SmtpException counts as a failure here. A send that fails later
             // is reported through SendCompleted, which keeps the log file and writes the report.
-            client.SendAsync(mailMessage, userState);
+            client.SendAsync(mailMessage, mailMessage);
         }
         catch (System.Net.Mail.SmtpException)
         {
@@ -82,10 +81,10 @@ internal sealed class ErrorReporter2
         // Application.CompanyName. The folder is created on demand, so callers never find it
         // missing.
         string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), Application.CompanyName);
-        string path2 = Path.Combine(path, ResourceStrings.GetText22());
-        if (!Directory.Exists(path2))
-            Directory.CreateDirectory(path2);
-        return Path.Combine(path2, StringLookup.LookupString(-939107006));
+        string folder = Path.Combine(path, ResourceStrings.GetText22());
+        if (!Directory.Exists(folder))
+            Directory.CreateDirectory(folder);
+        return Path.Combine(folder, StringLookup.LookupString(-939107006));
     }
 
     private static void WriteFile(string log)
@@ -199,9 +198,9 @@ internal sealed class ErrorReporter2
     }
 
     /// <summary>
-    /// Despite its name, this overload subscribes to the send-failure event, not to completion.
+    /// Subscribes to the send-failure event.
     /// </summary>
-    public void AddSendCompletedHandler(EventHandler callback)
+    public void AddSendFailedHandler(EventHandler callback)
     {
         EventHandler eventHandler = this.MailSendFail;
         EventHandler eventHandler2;
@@ -214,7 +213,7 @@ internal sealed class ErrorReporter2
         while (eventHandler != eventHandler2);
     }
 
-    public void RemoveSendCompletedHandler(EventHandler callback)
+    public void RemoveSendFailedHandler(EventHandler callback)
     {
         EventHandler eventHandler = this.MailSendFail;
         EventHandler eventHandler2;

@@ -96,8 +96,7 @@ namespace Prisalix.Converter
             {
                 // A unit with Rate zero gives infinity or NaN here; the base unit is also divided
                 // by its own Rate.
-                double finValue = baseValue / unit.Rate;
-                unit.Value = finValue;
+                unit.Value = baseValue / unit.Rate;
                 // Add throws if two units share a Name.
                 results.Add(unit.Name, unit);
             }
